@@ -1,0 +1,73 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing.Drawing2D;
+
+using Galvefen.Forms;
+namespace DialogClipBoardPrint
+{
+	public partial class PrintDialog : Form
+	{
+        /// <summary>
+        /// The caller must assign both fields before the Printer or Property buttons are used,
+        /// because those handlers read them directly.
+        /// </summary>
+        public PrintDocument Document;
+        public System.Drawing.Printing.PrinterSettings PrinterSettings;
+        private TextBox textBoxPrinter;
+        private Button buttonPrinter;
+        private Button buttonProperty;
+        private Label label1;
+        private Button buttonClose;
+        private Button buttonPrint;
+
+		public PrintDialog()
+		{
+			InitializeComponent();
+		}
+        #region 아이템의 동작
+        private void buttonPrinter_Click(object sender, EventArgs e)
+        {
+            // Printers dlg
+            Printers dlg = new Printers();
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                this.textBoxPrinter.Text = dlg.sSelectedPrinter;
+                // PrinterSettings Printer Name
+                this.PrinterSettings.PrinterName = this.textBoxPrinter.Text;
+            }
+            dlg.Dispose();
+        }
+        private void buttonProperty_Click(object sender, System.EventArgs e)
+        {
+            // The page setup dialog works on the objects it is given, so confirmed changes land in
+            // Document.DefaultPageSettings with nothing copied back.
+            PageSetupDialog g = new PageSetupDialog();
+            g.PrinterSettings = this.PrinterSettings;
+            g.PageSettings = this.Document.DefaultPageSettings;
+            if (g.ShowDialog() == DialogResult.OK)
+            {
+            }
+            g.Dispose();
+        }
+        private void buttonClose_Click(object sender, System.EventArgs e)
+        {
+            this.Close();
+        }
+        private void buttonPrint_Click(object sender, System.EventArgs e)
+        {
+            // Saved before closing so that the next Load shows this printer again.
+            CompactNetTools.RegistryTool.SaveConfig("Software\\Galvefen.Print", "SelectedPrinter", "PrinterName", this.textBoxPrinter.Text);
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+        private void PrintDialog_Load(object sender, System.EventArgs e)
+        {
+            PrinterSettings ps = new PrinterSettings();
+            // If nothing is saved yet, this falls back to the name a new PrinterSettings read from
+            // DefaultPrinter.
+            string name = CompactNetTools.RegistryTool.LoadConfig("Software\\Galvefen.Print", "SelectedPrinter", "PrinterName", ps.sPrinterName);
+            this.textBoxPrinter.Text = name;
+        }
+		#endregion
+	}
+}
