@@ -2,11 +2,6 @@ using System.Windows.Forms;
 
 using AutoLib;
 using AutoLibLocal;
-using BasicScreen;
-using CompactBasicFunction;
-using CompactControl;
-using CompactDialog;
-using CompactGraphic;
 using CompactScriptLib;
 
 namespace GraphicModule

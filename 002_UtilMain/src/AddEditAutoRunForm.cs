@@ -250,9 +250,9 @@ namespace UtilMain
 			if (bHdmiOutExe == false) {
 				comboBox_HdmiMode.Enabled = false;
 				checkBox_DviMode.Enabled = false;
-				// Any file other than HdmiOut.exe starts with an empty command line here,
-				// including the one just loaded.
-				textBox_CommandLine.Text = "";
+				// Any file other than HdmiOut.exe shows the caller's command line again, so the
+				// one just loaded survives opening the dialog.
+				textBox_CommandLine.Text = sCmdStr;
 			}
 			else {
 				comboBox_HdmiMode.Enabled = true;

@@ -875,7 +875,7 @@ namespace UtilMain
 			string strRet = "";
 			strRet = Galvefen.RegistryTool.LoadConfig( Microsoft.Win32.Registry.CurrentUser, "ControlPanel", "SIP", "TurnOffAutoDeploy", strOnOff );
 			
-			if(Galvefen.ConvertTool.ToUInt32(strRet) == 1)
+			if(NetTools.ConvertTool.ToUInt32(strRet) == 1)
 			{
 				this.checkBox_TurnOff_AutoDeploy_SoftKey.Checked = true;
 			}
@@ -1068,11 +1068,11 @@ namespace UtilMain
 
 			// Every running LcdOff.exe is killed first, so the new settings take effect in a
 			// single fresh instance, or none when the feature is off.
-			OpenNETCF.ToolHelp.ProcessEntry[] process = OpenNETCF.ToolHelp.ProcessEntry.GetProcesses();
+			Galvefen.ToolHelp.Process[] process = Galvefen.ToolHelp.Process.GetProcesses();
 
 			for( int i=0;i<process.Length;i++ )
 			{
-				if(process[i].ExeFile.IndexOf( "LcdOff.exe", StringComparison.CurrentCultureIgnoreCase ) != -1 )
+				if(process[i].ProcessName.IndexOf( "LcdOff.exe", StringComparison.CurrentCultureIgnoreCase ) != -1 )
 				{
 					process[i].Kill();
 				}
@@ -1620,11 +1620,11 @@ namespace UtilMain
 		private void button_VncServerConfig_Click(object sender, System.EventArgs e)
 		{
 			// Any running instance is killed before launch, so only one copy runs.
-			OpenNETCF.ToolHelp.ProcessEntry[] process = OpenNETCF.ToolHelp.ProcessEntry.GetProcesses();
+			Galvefen.ToolHelp.Process[] process = Galvefen.ToolHelp.Process.GetProcesses();
 
 			for( int i=0;i<process.Length;i++ )
 			{
-				if(process[i].ExeFile.IndexOf( "CeVncConfig.exe", StringComparison.CurrentCultureIgnoreCase ) != -1 )
+				if(process[i].ProcessName.IndexOf( "CeVncConfig.exe", StringComparison.CurrentCultureIgnoreCase ) != -1 )
 				{
 					process[i].Kill();
 				}
@@ -1640,11 +1640,11 @@ namespace UtilMain
 
 		private void button_RunVncServer_Click(object sender, System.EventArgs e)
 		{
-			OpenNETCF.ToolHelp.ProcessEntry[] process = OpenNETCF.ToolHelp.ProcessEntry.GetProcesses();
+			Galvefen.ToolHelp.Process[] process = Galvefen.ToolHelp.Process.GetProcesses();
 
 			for( int i=0;i<process.Length;i++ )
 			{
-				if(process[i].ExeFile.IndexOf( "CeVncServer.exe", StringComparison.CurrentCultureIgnoreCase ) != -1 )
+				if(process[i].ProcessName.IndexOf( "CeVncServer.exe", StringComparison.CurrentCultureIgnoreCase ) != -1 )
 				{
 					process[i].Kill();
 				}
@@ -1892,7 +1892,7 @@ namespace UtilMain
 			Galvefen.RegistryTool.SaveConfig( Microsoft.Win32.Registry.LocalMachine, "COMM", "FTPD", "AllowAnonymousVroots", n );
 
 			// The values go to HKLM\COMM\FTPD, the key the loader reads.
-			n = Galvefen.ConvertTool.ToInt32(numericUpDown_FtpIdleTimeOut.Value); 
+			n = NetTools.ConvertTool.ToInt32(numericUpDown_FtpIdleTimeOut.Value); 
 
 			Galvefen.RegistryTool.SaveConfig( Microsoft.Win32.Registry.LocalMachine, "COMM", "FTPD", "IdleTimeout", n );
 			Galvefen.RegistryTool.SaveConfig( Microsoft.Win32.Registry.LocalMachine, "COMM", "FTPD", "DefaultDir", textBox_DefaultFtpFolder.Text );

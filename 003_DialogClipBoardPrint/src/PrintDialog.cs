@@ -63,8 +63,8 @@ namespace DialogClipBoardPrint
         private void PrintDialog_Load(object sender, System.EventArgs e)
         {
             PrinterSettings ps = new PrinterSettings();
-            // If nothing is saved yet, this falls back to the name a new PrinterSettings read from
-            // DefaultPrinter.
+            // The same value that a new PrinterSettings starts from; "Default Printer" when nothing
+            // is saved yet.
             string name = CompactNetTools.RegistryTool.LoadConfig("Software\\Galvefen.Print", "SelectedPrinter", "PrinterName", ps.sPrinterName);
             this.textBoxPrinter.Text = name;
         }

@@ -4,7 +4,7 @@ using System.Net.Sockets;
 using System.Net;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Galvefen.CompactNetTools;
+using CompactNetTools;
 
 namespace DialogClipBoardPrint
 {

@@ -27,14 +27,15 @@ namespace DialogClipBoardPrint
         public int nPrinterType = 0; // 출력기의 종류
         public int nColor = 0; // 출력 칼라
         /// <summary>
-        /// Starts from the DefaultPrinter name. If that entry is missing or inactive, the field
+        /// Starts from the printer last chosen in PrintDialog (SelectedPrinter). If that entry is
+        /// missing or inactive, the field
         /// defaults stay, including Dpi 150. Load instead gives 300 when only the DPI value is
         /// absent.
         /// </summary>
         public PrinterSettings()
         {
             // 최후의 출력기 이름
-            string s = RegistryTool.LoadConfig("Software\\Galvefen.Print", "DefaultPrinter", "PrinterName", "Default Printer");
+            string s = RegistryTool.LoadConfig("Software\\Galvefen.Print", "SelectedPrinter", "PrinterName", "Default Printer");
             this.sPrinterName = s;
             this.Load(this.sPrinterName);
         }

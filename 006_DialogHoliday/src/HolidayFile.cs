@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using AutoLibLocal;
 using NetTools;
+using Galvefen;
 
 namespace DialogHoliday
 {
