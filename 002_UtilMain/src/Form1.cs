@@ -104,11 +104,11 @@ namespace UtilMain
 				// second "[AutoRun2]", and so on.
 				if(String.Compare( str, 0, "[AutoRun", 0, 8, true) == 0)
 				{
-					if(bOpenFlag)  addOneListViewItem( runStr, openStr, cmdStr, sleepStr, bCmdFlag, bSleepFlag);	
-					// At most 10 sections are read; reaching an 11th header stops parsing after
-					// the 10th entry has been added. This matches the 10-item limit in
-					// button_AutoRun_Add_Click.
+					// At most 10 sections are read; reaching an 11th header stops parsing, and the
+					// 10th entry is added after the loop like a last section. This matches the
+					// 10-item limit in button_AutoRun_Add_Click.
 					if(i >= 10) break;
+					if(bOpenFlag)  addOneListViewItem( runStr, openStr, cmdStr, sleepStr, bCmdFlag, bSleepFlag);	
 					if(i == 0) runStr = "[AutoRun]";
 					else runStr = String.Format("[AutoRun{0}]", i+1 );
 					
