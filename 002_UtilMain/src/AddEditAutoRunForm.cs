@@ -187,7 +187,7 @@ namespace UtilMain
 			this.checkBox_DviMode.Size = new System.Drawing.Size(93, 20);
 			this.checkBox_DviMode.TabIndex = 26;
 			this.checkBox_DviMode.Text = "DVI Mode";
-			this.checkBox_DviMode.CheckStateChanged += new EventHandler(this.checkBox_DviMode_CheckStateChanged);
+			this.checkBox_DviMode.CheckedChanged += new EventHandler(this.checkBox_DviMode_CheckStateChanged);
 			// 
 			// AddEditAutoRunForm
 			// 
@@ -317,7 +317,7 @@ namespace UtilMain
 						catch {
 						}
 					}
-					// Setting Checked fires CheckStateChanged, which rewrites the box with the
+					// Setting Checked fires CheckedChanged, which rewrites the box with the
 					// parsed Dvi value.
 					checkBox_DviMode.Checked = (nDviMode == 0) ? false:true;
 				}

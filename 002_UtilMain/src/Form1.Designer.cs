@@ -335,7 +335,7 @@ namespace UtilMain
             this.checkBox_ImageSavingTest.Size = new System.Drawing.Size(195, 20);
             this.checkBox_ImageSavingTest.TabIndex = 66;
             this.checkBox_ImageSavingTest.Text = "Current Image Saving Test";
-            this.checkBox_ImageSavingTest.CheckStateChanged += new System.EventHandler(this.checkBox_ImageSavingTest_CheckStateChanged);
+            this.checkBox_ImageSavingTest.CheckedChanged += new System.EventHandler(this.checkBox_ImageSavingTest_CheckStateChanged);
             // 
             // checkBox_UsePalCamera
             // 
@@ -344,7 +344,7 @@ namespace UtilMain
             this.checkBox_UsePalCamera.Size = new System.Drawing.Size(182, 20);
             this.checkBox_UsePalCamera.TabIndex = 65;
             this.checkBox_UsePalCamera.Text = "Use PAL mode camera";
-            this.checkBox_UsePalCamera.CheckStateChanged += new System.EventHandler(this.checkBox_UsePalCamera_CheckStateChanged);
+            this.checkBox_UsePalCamera.CheckedChanged += new System.EventHandler(this.checkBox_UsePalCamera_CheckStateChanged);
             // 
             // numericUpDown_MaxCameraSavingTime
             // 
@@ -411,7 +411,7 @@ namespace UtilMain
             this.checkBox_ValidCH4.Size = new System.Drawing.Size(56, 20);
             this.checkBox_ValidCH4.TabIndex = 47;
             this.checkBox_ValidCH4.Text = "CH4";
-            this.checkBox_ValidCH4.CheckStateChanged += new System.EventHandler(this.checkBox_ValidCH4_CheckStateChanged);
+            this.checkBox_ValidCH4.CheckedChanged += new System.EventHandler(this.checkBox_ValidCH4_CheckStateChanged);
             // 
             // checkBox_ValidCH3
             // 
@@ -420,7 +420,7 @@ namespace UtilMain
             this.checkBox_ValidCH3.Size = new System.Drawing.Size(56, 20);
             this.checkBox_ValidCH3.TabIndex = 46;
             this.checkBox_ValidCH3.Text = "CH3";
-            this.checkBox_ValidCH3.CheckStateChanged += new System.EventHandler(this.checkBox_ValidCH3_CheckStateChanged);
+            this.checkBox_ValidCH3.CheckedChanged += new System.EventHandler(this.checkBox_ValidCH3_CheckStateChanged);
             // 
             // checkBox_ValidCH2
             // 
@@ -429,7 +429,7 @@ namespace UtilMain
             this.checkBox_ValidCH2.Size = new System.Drawing.Size(56, 20);
             this.checkBox_ValidCH2.TabIndex = 45;
             this.checkBox_ValidCH2.Text = "CH2";
-            this.checkBox_ValidCH2.CheckStateChanged += new System.EventHandler(this.checkBox_ValidCH2_CheckStateChanged);
+            this.checkBox_ValidCH2.CheckedChanged += new System.EventHandler(this.checkBox_ValidCH2_CheckStateChanged);
             // 
             // checkBox_ValidCH1
             // 
@@ -438,7 +438,7 @@ namespace UtilMain
             this.checkBox_ValidCH1.Size = new System.Drawing.Size(56, 20);
             this.checkBox_ValidCH1.TabIndex = 44;
             this.checkBox_ValidCH1.Text = "CH1";
-            this.checkBox_ValidCH1.CheckStateChanged += new System.EventHandler(this.checkBox_ValidCH1_CheckStateChanged);
+            this.checkBox_ValidCH1.CheckedChanged += new System.EventHandler(this.checkBox_ValidCH1_CheckStateChanged);
             // 
             // checkBox_CaptureCameraData
             // 
@@ -447,7 +447,7 @@ namespace UtilMain
             this.checkBox_CaptureCameraData.Size = new System.Drawing.Size(195, 20);
             this.checkBox_CaptureCameraData.TabIndex = 39;
             this.checkBox_CaptureCameraData.Text = "Recording(Saving) Camera";
-            this.checkBox_CaptureCameraData.CheckStateChanged += new System.EventHandler(this.checkBox_CaptureCameraData_CheckStateChanged);
+            this.checkBox_CaptureCameraData.CheckedChanged += new System.EventHandler(this.checkBox_CaptureCameraData_CheckStateChanged);
             // 
             // comboBox_StartCH
             // 
@@ -476,7 +476,7 @@ namespace UtilMain
             this.checkBox_AutoChannelChange.Size = new System.Drawing.Size(182, 20);
             this.checkBox_AutoChannelChange.TabIndex = 35;
             this.checkBox_AutoChannelChange.Text = "Auto Channel Change";
-            this.checkBox_AutoChannelChange.CheckStateChanged += new System.EventHandler(this.checkBox_AutoChannelChange_CheckStateChanged);
+            this.checkBox_AutoChannelChange.CheckedChanged += new System.EventHandler(this.checkBox_AutoChannelChange_CheckStateChanged);
             // 
             // comboBox_SavingDrive
             // 
@@ -513,7 +513,7 @@ namespace UtilMain
             this.checkBox_CamTopMost.Size = new System.Drawing.Size(182, 20);
             this.checkBox_CamTopMost.TabIndex = 16;
             this.checkBox_CamTopMost.Text = "run Top Most Windows";
-            this.checkBox_CamTopMost.CheckStateChanged += new System.EventHandler(this.checkBox_CamTopMost_CheckStateChanged);
+            this.checkBox_CamTopMost.CheckedChanged += new System.EventHandler(this.checkBox_CamTopMost_CheckStateChanged);
             // 
             // checkBox_CamButtonShow
             // 
@@ -522,7 +522,7 @@ namespace UtilMain
             this.checkBox_CamButtonShow.Size = new System.Drawing.Size(205, 20);
             this.checkBox_CamButtonShow.TabIndex = 15;
             this.checkBox_CamButtonShow.Text = "show Menu Button at startup";
-            this.checkBox_CamButtonShow.CheckStateChanged += new System.EventHandler(this.checkBox_CamButtonShow_CheckStateChanged);
+            this.checkBox_CamButtonShow.CheckedChanged += new System.EventHandler(this.checkBox_CamButtonShow_CheckStateChanged);
             // 
             // numericUpDown_CamHeight
             // 
@@ -652,7 +652,7 @@ namespace UtilMain
             this.checkBox_SavingFormat.Size = new System.Drawing.Size(269, 20);
             this.checkBox_SavingFormat.TabIndex = 29;
             this.checkBox_SavingFormat.Text = "Saving format is PNG. (default = JPG)";
-            this.checkBox_SavingFormat.CheckStateChanged += new System.EventHandler(this.checkBox_SavingFormat_CheckStateChanged);
+            this.checkBox_SavingFormat.CheckedChanged += new System.EventHandler(this.checkBox_SavingFormat_CheckStateChanged);
             // 
             // button_RunScreenCaptureExe
             // 
@@ -757,7 +757,7 @@ namespace UtilMain
             this.checkBox_UseScreenSaver.Size = new System.Drawing.Size(108, 20);
             this.checkBox_UseScreenSaver.TabIndex = 23;
             this.checkBox_UseScreenSaver.Text = "Use LCD Off";
-            this.checkBox_UseScreenSaver.CheckStateChanged += new System.EventHandler(this.checkBox_UseScreenSaver_CheckStateChanged);
+            this.checkBox_UseScreenSaver.CheckedChanged += new System.EventHandler(this.checkBox_UseScreenSaver_CheckStateChanged);
             // 
             // label19
             // 
@@ -926,7 +926,7 @@ namespace UtilMain
             this.checkBox_AutoPlaying.Size = new System.Drawing.Size(113, 20);
             this.checkBox_AutoPlaying.TabIndex = 15;
             this.checkBox_AutoPlaying.Text = "Auto Playing";
-            this.checkBox_AutoPlaying.CheckStateChanged += new System.EventHandler(this.checkBox_RepeatMusic_CheckStateChanged);
+            this.checkBox_AutoPlaying.CheckedChanged += new System.EventHandler(this.checkBox_RepeatMusic_CheckStateChanged);
             // 
             // button_SaveMusicOption
             // 
@@ -1024,7 +1024,7 @@ namespace UtilMain
             this.checkBox_MovieTopMost.Size = new System.Drawing.Size(175, 20);
             this.checkBox_MovieTopMost.TabIndex = 21;
             this.checkBox_MovieTopMost.Text = "run Top Most Windows";
-            this.checkBox_MovieTopMost.CheckStateChanged += new System.EventHandler(this.checkBox_MovieTopMost_CheckStateChanged);
+            this.checkBox_MovieTopMost.CheckedChanged += new System.EventHandler(this.checkBox_MovieTopMost_CheckStateChanged);
             // 
             // label5
             // 
@@ -1146,7 +1146,7 @@ namespace UtilMain
             this.checkBox_UseFullWindowMode.Size = new System.Drawing.Size(142, 20);
             this.checkBox_UseFullWindowMode.TabIndex = 3;
             this.checkBox_UseFullWindowMode.Text = "Use Full Windows";
-            this.checkBox_UseFullWindowMode.CheckStateChanged += new System.EventHandler(this.checkBox_UseFullWindowMode_CheckStateChanged);
+            this.checkBox_UseFullWindowMode.CheckedChanged += new System.EventHandler(this.checkBox_UseFullWindowMode_CheckStateChanged);
             // 
             // label1
             // 
@@ -1176,7 +1176,7 @@ namespace UtilMain
             this.checkBox_Repeat.Size = new System.Drawing.Size(124, 20);
             this.checkBox_Repeat.TabIndex = 0;
             this.checkBox_Repeat.Text = "infinite Repeat";
-            this.checkBox_Repeat.CheckStateChanged += new System.EventHandler(this.checkBox_Repeat_CheckStateChanged);
+            this.checkBox_Repeat.CheckedChanged += new System.EventHandler(this.checkBox_Repeat_CheckStateChanged);
             // 
             // tabMovie
             // 
@@ -1357,7 +1357,7 @@ namespace UtilMain
             this.checkBox_UseFtpEnabled.Size = new System.Drawing.Size(146, 21);
             this.checkBox_UseFtpEnabled.TabIndex = 51;
             this.checkBox_UseFtpEnabled.Text = "Use FTP Server";
-            this.checkBox_UseFtpEnabled.CheckStateChanged += new System.EventHandler(this.checkBox_UseFtpEnabled_CheckStateChanged);
+            this.checkBox_UseFtpEnabled.CheckedChanged += new System.EventHandler(this.checkBox_UseFtpEnabled_CheckStateChanged);
             // 
             // textBox_DefaultFtpFolder
             // 
@@ -1383,7 +1383,7 @@ namespace UtilMain
             this.checkBox_AllowAnonymousVroots.Size = new System.Drawing.Size(182, 21);
             this.checkBox_AllowAnonymousVroots.TabIndex = 49;
             this.checkBox_AllowAnonymousVroots.Text = "Allow Anonymous Vroots";
-            this.checkBox_AllowAnonymousVroots.CheckStateChanged += new System.EventHandler(this.checkBox_AllowAnonymousVroots_CheckStateChanged);
+            this.checkBox_AllowAnonymousVroots.CheckedChanged += new System.EventHandler(this.checkBox_AllowAnonymousVroots_CheckStateChanged);
             // 
             // checkBox_UploadAnonymousUser
             // 
@@ -1392,7 +1392,7 @@ namespace UtilMain
             this.checkBox_UploadAnonymousUser.Size = new System.Drawing.Size(182, 21);
             this.checkBox_UploadAnonymousUser.TabIndex = 48;
             this.checkBox_UploadAnonymousUser.Text = "Allow Anonymous Upload";
-            this.checkBox_UploadAnonymousUser.CheckStateChanged += new System.EventHandler(this.checkBox_UploadAnonymousUser_CheckStateChanged);
+            this.checkBox_UploadAnonymousUser.CheckedChanged += new System.EventHandler(this.checkBox_UploadAnonymousUser_CheckStateChanged);
             // 
             // checkBox_AllowAnonymousUser
             // 
@@ -1401,7 +1401,7 @@ namespace UtilMain
             this.checkBox_AllowAnonymousUser.Size = new System.Drawing.Size(158, 21);
             this.checkBox_AllowAnonymousUser.TabIndex = 47;
             this.checkBox_AllowAnonymousUser.Text = "Use Anonymous User";
-            this.checkBox_AllowAnonymousUser.CheckStateChanged += new System.EventHandler(this.checkBox_AllowAnonymousUser_CheckStateChanged);
+            this.checkBox_AllowAnonymousUser.CheckedChanged += new System.EventHandler(this.checkBox_AllowAnonymousUser_CheckStateChanged);
             // 
             // groupBox2
             // 
@@ -1436,7 +1436,7 @@ namespace UtilMain
             this.checkBox_TurnOff_AutoDeploy_SoftKey.Size = new System.Drawing.Size(210, 20);
             this.checkBox_TurnOff_AutoDeploy_SoftKey.TabIndex = 0;
             this.checkBox_TurnOff_AutoDeploy_SoftKey.Text = "Turn off auto deploy Softkey";
-            this.checkBox_TurnOff_AutoDeploy_SoftKey.CheckStateChanged += new System.EventHandler(this.checkBox_TurnOff_AutoDeploy_SoftKey_CheckStateChanged);
+            this.checkBox_TurnOff_AutoDeploy_SoftKey.CheckedChanged += new System.EventHandler(this.checkBox_TurnOff_AutoDeploy_SoftKey_CheckStateChanged);
             // 
             // tabAutoRun
             // 
