@@ -23,7 +23,15 @@ namespace Galvefen.ToolHelp
 		{
 			get
 			{
-				string name = process.ProcessName;
+				string name;
+				try
+				{
+					name = process.ProcessName;
+				}
+				catch (InvalidOperationException)
+				{
+					return "";	// it has ended since the list was taken
+				}
 				return name.EndsWith(".exe", StringComparison.OrdinalIgnoreCase) ? name : name + ".exe";
 			}
 		}
