@@ -21,9 +21,16 @@ namespace Tests
 			return (T)found[0];
 		}
 
+		/// <summary>Brings the button's tab page to the front, as a user must, and clicks it.</summary>
 		public static void Click(Control form, string name)
 		{
-			Find<Button>(form, name).PerformClick();
+			Button button = Find<Button>(form, name);
+			for (Control c = button; c != null; c = c.Parent)
+			{
+				TabPage page = c as TabPage;
+				if (page != null) ((TabControl)page.Parent).SelectedTab = page;
+			}
+			button.PerformClick();
 		}
 
 		/// <summary>The texts of the message boxes shown while act ran; each is closed at once.</summary>
@@ -100,7 +107,7 @@ namespace Tests
 		{
 			string file = path.Replace('\\', '/');
 			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
-			System.IO.File.WriteAllText(file, "#!/bin/sh\necho \"$(basename \"$0\") $*\" >> " + ToolLog + "\n");
+			System.IO.File.WriteAllText(file, "#!/bin/sh\nprintf '%s\\n' \"$(basename \"$0\") $*\" >> " + ToolLog + "\n");
 			System.Diagnostics.Process.Start("chmod", "+x " + file).WaitForExit();
 		}
 
