@@ -9,7 +9,7 @@ namespace DialogClipBoardPrint
 	/// </summary>
 	public class PageSetupDialog : Form
 	{
-		public System.Drawing.Printing.PrinterSettings PrinterSettings;
+		public PrinterSettings PrinterSettings;
 		public PageSettings PageSettings;
 		private Label labelPrinter;
 		private RadioButton radioButtonPortrait;

@@ -12,7 +12,7 @@ namespace DialogClipBoardPrint
         /// because those handlers read them directly.
         /// </summary>
         public PrintDocument Document;
-        public System.Drawing.Printing.PrinterSettings PrinterSettings;
+        public PrinterSettings PrinterSettings;
         private TextBox textBoxPrinter;
         private Button buttonPrinter;
         private Button buttonProperty;
