@@ -81,20 +81,17 @@ namespace Examples
 					e.Graphics.DrawString(text, font, Galvefen.Drawing.Brushes.Black, 100, 100);
 				}
 			};
-			DialogClipBoardPrint.PrintDocument preview = new DialogClipBoardPrint.PrintDocument();
-			preview.DefaultPageSettings = new DialogClipBoardPrint.PageSettings();
+			DialogClipBoardPrint.PrintDocument doc = new DialogClipBoardPrint.PrintDocument();
+			doc.DefaultPageSettings = new DialogClipBoardPrint.PageSettings();
+			doc.PrintPage += drawText;
 			DialogClipBoardPrint.PrintDialog dlg = new DialogClipBoardPrint.PrintDialog();
-			dlg.Document = preview;
-			dlg.PrinterSettings = new System.Drawing.Printing.PrinterSettings();
+			dlg.Document = doc;
+			dlg.PrinterSettings = doc.PrinterSettings;
 			if (dlg.ShowDialog() != DialogResult.OK)
 			{
 				Console.WriteLine("print cancelled");
 				return;
 			}
-			// A document made now prints to the printer chosen in the dialog, on its page settings.
-			DialogClipBoardPrint.PrintDocument doc = new DialogClipBoardPrint.PrintDocument();
-			doc.DefaultPageSettings = preview.DefaultPageSettings;
-			doc.PrintPage += drawText;
 			doc.Print();
 			Console.WriteLine("printed to {0} at {1}, {2} dpi, landscape {3}", doc.PrinterSettings.PrinterName,
 				doc.PrinterSettings.Device, doc.PrinterSettings.Dpi, doc.DefaultPageSettings.Landscape);
