@@ -15,9 +15,14 @@ using PrintDialog = DialogClipBoardPrint.PrintDialog;
 
 namespace Tests
 {
-	public class PrintTests
+	public class PrintTests : IDisposable
 	{
 		public PrintTests()
+		{
+			Dispose();
+		}
+
+		public void Dispose()
 		{
 			Registry.CurrentUser.DeleteSubKeyTree(@"Software\Galvefen.Print", false);
 		}

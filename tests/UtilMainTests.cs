@@ -16,10 +16,7 @@ namespace Tests
 
 		public UtilMainTests()
 		{
-			Registry.CurrentUser.DeleteSubKeyTree("GALVEFEN", false);
-			Registry.CurrentUser.DeleteSubKeyTree(@"ControlPanel\SIP", false);
-			Registry.LocalMachine.DeleteSubKeyTree(@"COMM\FTPD", false);
-			File.Delete(Inf);
+			Clean();
 			foreach (string tool in new[] { "LcdOff", "MoviePlayer", "MusicPlayer", "HangulSoftKeyChange", "LangSetting", "FontSetting",
 				"PowerReset", "Stylus2TouchUsb", "CeVncConfig", "CeVncServer", "ScreenCapture", "RecordManager", "CamManager", "ScreenRotate" })
 			{
@@ -31,6 +28,14 @@ namespace Tests
 		public void Dispose()
 		{
 			if (form != null) form.Dispose();
+			Clean();
+		}
+
+		static void Clean()
+		{
+			Registry.CurrentUser.DeleteSubKeyTree("GALVEFEN", false);
+			Registry.CurrentUser.DeleteSubKeyTree(@"ControlPanel\SIP", false);
+			Registry.LocalMachine.DeleteSubKeyTree(@"COMM\FTPD", false);
 			File.Delete(Inf);
 		}
 
