@@ -62,11 +62,12 @@ namespace Tests
 
 		/// <summary>
 		/// Runs show (which opens a modal dialog of type T) and, once the dialog is open, act on it.
-		/// The dialog is closed after act if act left it open.
+		/// The dialog is closed after act if act left it open; it fails when no visible T was seen.
 		/// </summary>
 		public static void Modal<T>(Action show, Action<T> act) where T : Form
 		{
 			Exception failure = null;
+			bool seen = false;
 			Timer timer = new Timer();
 			timer.Interval = 50;
 			timer.Tick += delegate
@@ -76,6 +77,7 @@ namespace Tests
 					T dialog = f as T;
 					if (dialog == null || !dialog.Visible) continue;
 					timer.Stop();
+					seen = true;
 					try { act(dialog); }
 					catch (Exception e) { failure = e; }
 					finally { if (dialog.Visible) dialog.Close(); }
@@ -86,6 +88,7 @@ namespace Tests
 			try { show(); }
 			finally { timer.Stop(); timer.Dispose(); }
 			if (failure != null) throw new Exception("in the dialog: " + failure.Message, failure);
+			Assert.True(seen, "no " + typeof(T).Name + " was shown");
 		}
 
 		/// <summary>What act wrote to standard error (the stand-ins log there).</summary>
