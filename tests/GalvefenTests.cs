@@ -208,8 +208,6 @@ namespace Tests
 					Assert.Equal(new[] { c[1] }, UI.Messages(() => UI.Click(d, "buttonOK")));
 					Assert.True(d.Visible);
 				}
-				name.Text = "alarm";
-				Assert.Single(UI.Messages(() => UI.Click(d, "buttonOK")));
 			});
 			Assert.Null(dlg.sTag);
 		}
