@@ -1,5 +1,5 @@
 // Examples of the libraries, each run as its caller runs it. The first argument names the example:
-//   mainboard TAGFILE [TYPES]   board calls, then the tag picker on TAGFILE (TYPES such as AI,AO)
+//   mainboard PROJECTDIR [TYPES] board calls, then the tag picker on PROJECTDIR/TAGS.TXT (TYPES such as AI,AO)
 //   print TEXT                  PrintDialog, then prints TEXT to the chosen printer
 //   analog PROJECTDIR TAG       the analog-output keypad for TAG, then the value read back
 //   holiday PROJECTDIR          loads, prints and saves the holiday list of PROJECTDIR
@@ -37,7 +37,7 @@ namespace Examples
 			return 2;
 		}
 
-		static void MainBoardExample(string tagFile, string types)
+		static void MainBoardExample(string projectDir, string types)
 		{
 			MainBoard.PowerReset();
 			Console.WriteLine("image version: {0:yyyy-MM-dd}", MainBoard.GetImageVersion());
@@ -59,8 +59,7 @@ namespace Examples
 			MainBoard.GetAutoLcdControl(out active, out minute);
 			Console.WriteLine("auto LCD off: {0}, {1} min", active, minute);
 
-			TotalConfig.sDirWorkProject = Path.GetDirectoryName(Path.GetFullPath(tagFile));
-			TagLib.sTagFile = Path.GetFileName(tagFile);
+			TotalConfig.sDirWorkProject = projectDir;
 			Galvefen.Scada.FormSelectTag dlg = new Galvefen.Scada.FormSelectTag();
 			dlg.bUseTagAI = types.Contains("AI");
 			dlg.bUseTagAO = types.Contains("AO");

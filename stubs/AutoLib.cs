@@ -40,8 +40,6 @@ namespace AutoLib
 	public class TagLib
 	{
 		public const int TAG_NOT_FOUND = -1;
-		/// <summary>Name of the tag file in the project folder.</summary>
-		public static string sTagFile = "TAGS.TXT";
 
 		static List<TagAoClass> tags = new List<TagAoClass>();
 		static string sLoadedPath;
@@ -50,7 +48,7 @@ namespace AutoLib
 		{
 			get
 			{
-				string path = Path.Combine(TotalConfig.sDirWorkProject, sTagFile);
+				string path = Path.Combine(TotalConfig.sDirWorkProject, "TAGS.TXT");
 				if (path != sLoadedPath)
 				{
 					tags = new List<TagAoClass>();

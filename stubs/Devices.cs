@@ -1,7 +1,7 @@
 // Stand-in for the panel's board drivers (ADC1:, DSS1:, DSK1:) and its PWM controller.
 // Nothing here touches hardware: the stand-in keeps what it was sent (LCD state, serial number
-// block, PWM positions) for the life of the process, answers from that, and prints one line per
-// request to standard error.
+// block) for the life of the process and answers from that; the PWM requests are only logged.
+// It prints one line per request to standard error.
 using System;
 
 namespace Galvefen
