@@ -12,40 +12,96 @@ namespace DialogClipBoardPrint
 	{
 		public string sSelectedPrinter = "";
 		private PrinterSettingsList list = new PrinterSettingsList();
-		private ListBox listBoxPrinters;
-		private Button buttonAdd;
-		private Button buttonEdit;
-		private Button buttonDelete;
-		private Button buttonOK;
-		private Button buttonCancel;
+		private System.Windows.Forms.ListBox listBoxPrinters;
+		private System.Windows.Forms.Button buttonAdd;
+		private System.Windows.Forms.Button buttonEdit;
+		private System.Windows.Forms.Button buttonDelete;
+		private System.Windows.Forms.Button buttonOK;
+		private System.Windows.Forms.Button buttonCancel;
+
+		#region Windows Form Designer generated code
+		private void InitializeComponent()
+		{
+			this.listBoxPrinters = new System.Windows.Forms.ListBox();
+			this.buttonAdd = new System.Windows.Forms.Button();
+			this.buttonEdit = new System.Windows.Forms.Button();
+			this.buttonDelete = new System.Windows.Forms.Button();
+			this.buttonOK = new System.Windows.Forms.Button();
+			this.buttonCancel = new System.Windows.Forms.Button();
+			this.SuspendLayout();
+			// 
+			// listBoxPrinters
+			// 
+			this.listBoxPrinters.Location = new System.Drawing.Point(12, 12);
+			this.listBoxPrinters.Name = "listBoxPrinters";
+			this.listBoxPrinters.Size = new System.Drawing.Size(220, 160);
+			this.listBoxPrinters.TabIndex = 5;
+			// 
+			// buttonAdd
+			// 
+			this.buttonAdd.Location = new System.Drawing.Point(242, 12);
+			this.buttonAdd.Name = "buttonAdd";
+			this.buttonAdd.Size = new System.Drawing.Size(78, 27);
+			this.buttonAdd.TabIndex = 0;
+			this.buttonAdd.Text = "Add";
+			this.buttonAdd.Click += new EventHandler(this.buttonAdd_Click);
+			// 
+			// buttonEdit
+			// 
+			this.buttonEdit.Location = new System.Drawing.Point(242, 46);
+			this.buttonEdit.Name = "buttonEdit";
+			this.buttonEdit.Size = new System.Drawing.Size(78, 27);
+			this.buttonEdit.TabIndex = 1;
+			this.buttonEdit.Text = "Edit";
+			this.buttonEdit.Click += new EventHandler(this.buttonEdit_Click);
+			// 
+			// buttonDelete
+			// 
+			this.buttonDelete.Location = new System.Drawing.Point(242, 80);
+			this.buttonDelete.Name = "buttonDelete";
+			this.buttonDelete.Size = new System.Drawing.Size(78, 27);
+			this.buttonDelete.TabIndex = 2;
+			this.buttonDelete.Text = "Delete";
+			this.buttonDelete.Click += new EventHandler(this.buttonDelete_Click);
+			// 
+			// buttonOK
+			// 
+			this.buttonOK.Location = new System.Drawing.Point(242, 114);
+			this.buttonOK.Name = "buttonOK";
+			this.buttonOK.Size = new System.Drawing.Size(78, 27);
+			this.buttonOK.TabIndex = 3;
+			this.buttonOK.Text = "OK";
+			this.buttonOK.Click += new EventHandler(this.buttonOK_Click);
+			// 
+			// buttonCancel
+			// 
+			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.buttonCancel.Location = new System.Drawing.Point(242, 148);
+			this.buttonCancel.Name = "buttonCancel";
+			this.buttonCancel.Size = new System.Drawing.Size(78, 27);
+			this.buttonCancel.TabIndex = 4;
+			this.buttonCancel.Text = "Cancel";
+			// 
+			// Printers
+			// 
+			this.ClientSize = new System.Drawing.Size(330, 184);
+			this.Controls.Add(this.buttonAdd);
+			this.Controls.Add(this.buttonEdit);
+			this.Controls.Add(this.buttonDelete);
+			this.Controls.Add(this.buttonOK);
+			this.Controls.Add(this.buttonCancel);
+			this.Controls.Add(this.listBoxPrinters);
+			this.Name = "Printers";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Text = "Printers";
+			this.Load += new EventHandler(this.Printers_Load);
+			this.ResumeLayout(false);
+		}
+		#endregion
 
 		public Printers()
 		{
-			listBoxPrinters = new ListBox();
-			listBoxPrinters.Name = "listBoxPrinters";
-			listBoxPrinters.SetBounds(12, 12, 220, 160);
-			buttonAdd = AddButton("buttonAdd", "Add", 12, buttonAdd_Click);
-			buttonEdit = AddButton("buttonEdit", "Edit", 46, buttonEdit_Click);
-			buttonDelete = AddButton("buttonDelete", "Delete", 80, buttonDelete_Click);
-			buttonOK = AddButton("buttonOK", "OK", 114, buttonOK_Click);
-			buttonCancel = AddButton("buttonCancel", "Cancel", 148, null);
-			buttonCancel.DialogResult = DialogResult.Cancel;
-			Controls.Add(listBoxPrinters);
-			ClientSize = new Size(330, 184);
-			Text = "Printers";
-			StartPosition = FormStartPosition.CenterParent;
-			Load += new EventHandler(Printers_Load);
-		}
-
-		private Button AddButton(string name, string text, int top, EventHandler click)
-		{
-			Button button = new Button();
-			button.Name = name;
-			button.Text = text;
-			button.SetBounds(242, top, 78, 27);
-			if (click != null) button.Click += click;
-			Controls.Add(button);
-			return button;
+			InitializeComponent();
 		}
 
 		private void Printers_Load(object sender, EventArgs e)
