@@ -61,12 +61,13 @@ namespace Examples
 
 			TotalConfig.sDirWorkProject = projectDir;
 			Galvefen.Scada.FormSelectTag dlg = new Galvefen.Scada.FormSelectTag();
-			dlg.bUseTagAI = types.Contains("AI");
-			dlg.bUseTagAO = types.Contains("AO");
-			dlg.bUseTagDI = types.Contains("DI");
-			dlg.bUseTagDO = types.Contains("DO");
-			dlg.bUseTagST = types.Contains("ST");
-			dlg.bUseTagGDO = types.Contains("GDO");
+			List<string> allowed = new List<string>(types.Split(','));
+			dlg.bUseTagAI = allowed.Contains("AI");
+			dlg.bUseTagAO = allowed.Contains("AO");
+			dlg.bUseTagDI = allowed.Contains("DI");
+			dlg.bUseTagDO = allowed.Contains("DO");
+			dlg.bUseTagST = allowed.Contains("ST");
+			dlg.bUseTagGDO = allowed.Contains("GDO");
 			DialogResult result = dlg.ShowDialog();
 			Console.WriteLine("tag picker: {0} {1} \"{2}\" {3}", result, dlg.sTag, dlg.sDes, dlg.tagType);
 		}
