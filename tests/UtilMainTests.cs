@@ -168,6 +168,14 @@ namespace Tests
 				"[AutoRun2]\nOpen=\\Windows\\ScreenRotate.exe\nCmdLine=Mode=180\nSleep=2000\n", File.ReadAllText(Inf).Replace("\r", ""));
 			Open();
 			Assert.Equal(new[] { "[AutoRun2]", @"\Windows\ScreenRotate.exe", "Mode=180", "2000" }, Row(Get<ListView>("listView_AutoRun").Items[1]));
+
+			// A Sleep value that is not a number is left out, and the rows after it are saved.
+			File.WriteAllText(Inf, "[AutoRun]\r\nOpen=\\a.exe\r\nSleep=abc\r\n[AutoRun2]\r\nOpen=\\b.exe\r\n[AutoRun3]\r\nOpen=\\c.exe\r\n");
+			Open();
+			Get<ListView>("listView_AutoRun").Items[2].Selected = true;
+			UI.Click(form, "button_AutoRun_Delete");
+			UI.Click(form, "button_SaveToInfFile");
+			Assert.Equal("[AutoRun]\nOpen=\\a.exe\n[AutoRun2]\nOpen=\\b.exe\n", File.ReadAllText(Inf).Replace("\r", ""));
 		}
 
 		[Theory]

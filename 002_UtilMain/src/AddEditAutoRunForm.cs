@@ -250,9 +250,9 @@ namespace UtilMain
 			if (bHdmiOutExe == false) {
 				comboBox_HdmiMode.Enabled = false;
 				checkBox_DviMode.Enabled = false;
-				// Any file other than HdmiOut.exe shows the caller's command line again, so the
-				// one just loaded survives opening the dialog.
-				textBox_CommandLine.Text = sCmdStr;
+				// Any other file starts with an empty command line here; Load shows the caller's
+				// own again afterwards.
+				textBox_CommandLine.Text = "";
 			}
 			else {
 				comboBox_HdmiMode.Enabled = true;
@@ -398,6 +398,8 @@ namespace UtilMain
 				bRotateExe = checkAutoRunFileExist(sFilename, "ScreenRotate.exe");
 				addAndSetRotateData();
 			}
+			// A plain program keeps the command line it was opened with.
+			if (bHdmiOutExe == false && bRotateExe == false) textBox_CommandLine.Text = sCmdStr;
 				
 		}
 

@@ -773,8 +773,8 @@ namespace UtilMain
 			{
 			}
 
-			textBox_DefaultFtpFolder.Text = "\temp";
-			data = Galvefen.RegistryTool.LoadConfig( Microsoft.Win32.Registry.LocalMachine, "COMM", "FTPD", "DefaultDir", "" );
+			textBox_DefaultFtpFolder.Text = @"\temp";
+			data = Galvefen.RegistryTool.LoadConfig( Microsoft.Win32.Registry.LocalMachine, "COMM", "FTPD", "DefaultDir", textBox_DefaultFtpFolder.Text );
 			try
 			{
 				textBox_DefaultFtpFolder.Text = data;
@@ -1040,7 +1040,15 @@ namespace UtilMain
 				
 				if( temp.SubItems[3].Text.Length > 0 ) 
 				{
-					i = Convert.ToInt32( temp.SubItems[3].Text );
+					// A value that is not a number, as read from the INF file, counts as 0.
+					try
+					{
+						i = Convert.ToInt32( temp.SubItems[3].Text );
+					}
+					catch
+					{
+						i = 0;
+					}
 					
 					// Sleep is written only when the value is positive; 0 omits the line.
 					if( i > 0 )  file.WriteLine( String.Format( "Sleep={0}", i ) );
@@ -1265,11 +1273,15 @@ namespace UtilMain
 			for(i=0;i<listView_MovieFile.Items.Count;i++)
 			{
 				ListViewItem temp = listView_MovieFile.Items[i]; 
-				// A short name leaves its slot unwritten, keeping any older value stored there.
-				// The loader reads whatever is in that slot.
-				if(temp.SubItems[1].Text.Length < 5) continue;
-
 				str = String.Format( "filename{0}", i );
+				// A short name is not saved, and its slot is cleared so that an older value stored
+				// there does not come back on the next load.
+				if(temp.SubItems[1].Text.Length < 5)
+				{
+					Galvefen.RegistryTool.DeleteSubKeyValue( Microsoft.Win32.Registry.CurrentUser, "GALVEFEN", "Movie", str );
+					continue;
+				}
+
 				Galvefen.RegistryTool.SaveConfig( Microsoft.Win32.Registry.CurrentUser, "GALVEFEN", "Movie", str, temp.SubItems[1].Text );
 			}
 			// Clears the slots after the last list row so that removed entries do not come back on
@@ -1502,10 +1514,14 @@ namespace UtilMain
 			for(i=0;i<listView_MusicFile.Items.Count;i++)
 			{
 				ListViewItem temp = listView_MusicFile.Items[i]; 
-				// Same skip rule and stale-slot behaviour as the movie save.
-				if(temp.SubItems[1].Text.Length < 5) continue;
-				
 				str = String.Format( "filename{0}", i );
+				// Same skip rule as the movie save, and the same slot clearing.
+				if(temp.SubItems[1].Text.Length < 5)
+				{
+					Galvefen.RegistryTool.DeleteSubKeyValue( Microsoft.Win32.Registry.CurrentUser, "GALVEFEN", "Music", str );
+					continue;
+				}
+				
 				Galvefen.RegistryTool.SaveConfig( Microsoft.Win32.Registry.CurrentUser, "GALVEFEN", "Music", str, temp.SubItems[1].Text );
 			}
 			for(;i<100;i++)
