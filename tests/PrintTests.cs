@@ -208,6 +208,10 @@ namespace Tests
 			doc.PrintPage += Blank;
 			List<string> messages = UI.Messages(() => doc.Print());
 			Assert.Equal(new[] { "Cannot connect to Printer\nPlease check address.\nPrint Name=Away\nIP=127.0.0.1" }, messages);
+			// A device name that does not resolve is answered the same way.
+			doc.PrinterSettings.Device = "printer.invalid";
+			messages = UI.Messages(() => doc.Print());
+			Assert.Equal(new[] { "Cannot connect to Printer\nPlease check address.\nPrint Name=Away\nIP=printer.invalid" }, messages);
 		}
 
 		static void FillPrinter(FormPrinterAdd d, string name, string device, string dpi)
@@ -301,6 +305,14 @@ namespace Tests
 			PrintDocument next = new PrintDocument();
 			Assert.Equal("Ink", next.PrinterSettings.PrinterName);
 			Assert.Equal(300, next.PrinterSettings.Dpi);
+			// A choice saved after the document was made is the one shown, and the one it prints to.
+			Choose("Laser");
+			PrintDialog again = new PrintDialog();
+			again.Document = doc;
+			again.PrinterSettings = doc.PrinterSettings;
+			UI.Modal<PrintDialog>(() => again.ShowDialog(), d => UI.Click(d, "buttonPrint"));
+			Assert.Equal("Laser", doc.PrinterSettings.PrinterName);
+			Assert.Equal(150, doc.PrinterSettings.Dpi);
 		}
 	}
 }

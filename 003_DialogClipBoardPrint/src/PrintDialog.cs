@@ -8,8 +8,8 @@ namespace DialogClipBoardPrint
 	public partial class PrintDialog : Form
 	{
         /// <summary>
-        /// The caller must assign both fields before the Printer or Property buttons are used,
-        /// because those handlers read them directly.
+        /// The caller must assign both fields before the dialog is shown, because Load and the
+        /// Printer and Property buttons read them directly.
         /// </summary>
         public PrintDocument Document;
         public PrinterSettings PrinterSettings;
@@ -67,6 +67,8 @@ namespace DialogClipBoardPrint
             // is saved yet.
             string name = CompactNetTools.RegistryTool.LoadConfig("Software\\Galvefen.Print", "SelectedPrinter", "PrinterName", ps.sPrinterName);
             this.textBoxPrinter.Text = name;
+            // The caller's settings take the printer shown, so Print uses it without a new choice.
+            this.PrinterSettings.PrinterName = name;
         }
 		#endregion
 	}

@@ -137,6 +137,8 @@ namespace DialogClipBoardPrint
 			graphics.FillRectangle(brush, 0, 0, DefaultPageSettings.Bounds.Width, DefaultPageSettings.Bounds.Height);
 
 			((PrintPageEventHandler) day [0])(null, printPageEvent);
+			brush.Dispose();
+			graphics.Dispose();
 			PrintOneBitmap(ref bitmap);
 		}
 
@@ -150,14 +152,17 @@ namespace DialogClipBoardPrint
 				MessageBox.Show(strMsg, "Print Error");
 				// The socket is closed on both paths, and bSockConnect is always false afterwards.
 				sockConnectionClose(0);
+				bitmap.Dispose();
 			} else {
-				sendRasterGraphicRealData(0, 
+				if (!sendRasterGraphicRealData(0, 
 						0, 
 						PrinterSettings.Dpi, 
 						ref bitmap, 
 						DefaultPageSettings.Landscape,
 						PrinterSettings.nColor == 1, 
-						PrinterSettings.nPrinterType == 1);
+						PrinterSettings.nPrinterType == 1))
+					MessageBox.Show(String.Format("Cannot send to Printer\nPrint Name={0}\nIP={1}",
+							PrinterSettings.PrinterName, PrinterSettings.Device), "Print Error");
 				sockConnectionClose(0);
 			}			
 		}
@@ -165,13 +170,13 @@ namespace DialogClipBoardPrint
 		private void socketConnect() {
 			sClientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
-			// Name resolution runs outside the try, so only the Connect failure is turned into
-			// bSockConnect = false. The first resolved address is used.
-			IPHostEntry hostEntry = Dns.Resolve(PrinterSettings.Device);
-			IPAddress address = hostEntry.AddressList[0];
-			IPEndPoint remoteEndPoint = new IPEndPoint(address, SocketDataPublic.nServicePort);
-
+			// A name that does not resolve fails like a refused Connect: bSockConnect = false.
+			// The first resolved address is used.
 			try {
+				IPHostEntry hostEntry = Dns.Resolve(PrinterSettings.Device);
+				IPAddress address = hostEntry.AddressList[0];
+				IPEndPoint remoteEndPoint = new IPEndPoint(address, SocketDataPublic.nServicePort);
+
 				sClientSocket.Connect(remoteEndPoint);
 				bSockConnect = true;
 			} catch {
