@@ -57,12 +57,12 @@ namespace Galvefen
 			}
 			else if (sName == "ADC1:" && request == 628)
 			{
-				lcdState = BitConverter.ToInt32(outbuf, 0);
+				lcdState = BitConverter.ToInt32(inbuf, 0);
 				what = "LCD power " + lcdState;
 			}
 			else if (sName == "ADC1:" && request == 629)
 			{
-				Array.Copy(BitConverter.GetBytes(lcdState), inbuf, 4);
+				Array.Copy(BitConverter.GetBytes(lcdState), outbuf, 4);
 				what = "LCD status " + lcdState;
 			}
 			else if (sName == "DSS1:" && request == 450) what = "display under-run recovery, channel " + inbuf[0];

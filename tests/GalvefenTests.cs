@@ -210,6 +210,17 @@ namespace Tests
 				}
 			});
 			Assert.Null(dlg.sTag);
+
+			// A caller that allows only GDO gets only GDO.
+			FormSelectTag gdo = new FormSelectTag();
+			gdo.bUseTagGDO = true;
+			UI.Modal<FormSelectTag>(() => gdo.ShowDialog(), d =>
+			{
+				Assert.True(UI.Find<RadioButton>(d, "radioButtonTypeGDO").Checked);
+				Assert.False(UI.Find<RadioButton>(d, "radioButtonTypeAI").Enabled);
+				UI.Find<TextBox>(d, "textBoxTag").Text = "PLANT.LINE1.TEMP";
+				Assert.Equal(new[] { "Tag Type mismatched." }, UI.Messages(() => UI.Click(d, "buttonOK")));
+			});
 		}
 	}
 }

@@ -67,12 +67,12 @@ namespace Galvefen
 			int	code = device.LAST_CODE(628);
 			byte[]	inbuf = new byte[4];
 			byte[]	outbuf = new byte[4];
-			// The on/off value is placed in outbuf as little-endian bytes. For example, 1 becomes
+			// The on/off value is sent in inbuf as little-endian bytes. For example, 1 becomes
 			// {1, 0, 0, 0}.
-			outbuf[0] = (byte)(writeVal & 0xff);
-			outbuf[1] = (byte)((writeVal >>  8) & 0xff);
-			outbuf[2] = (byte)((writeVal >> 16) & 0xff);
-			outbuf[3] = (byte)((writeVal >> 24) & 0xff);
+			inbuf[0] = (byte)(writeVal & 0xff);
+			inbuf[1] = (byte)((writeVal >>  8) & 0xff);
+			inbuf[2] = (byte)((writeVal >> 16) & 0xff);
+			inbuf[3] = (byte)((writeVal >> 24) & 0xff);
 			int	outData = 0;
 			int	ret = device.DeviceIoControl(code, inbuf, outbuf, ref outData);
 			device.Close();
@@ -94,9 +94,9 @@ namespace Galvefen
 			int	ret = device.DeviceIoControl(code, inbuf, outbuf, ref outData);
 			if (ret == 1)
 			{
-				// The status is taken from inbuf as a little-endian int, and only when the call
+				// The status is taken from outbuf as a little-endian int, and only when the call
 				// returns 1. Any other result is reported as 0, which means OFF.
-				result = (uint)(inbuf[0] | (inbuf[1] << 8) | (inbuf[2] << 16) | (inbuf[3] << 24));
+				result = (uint)(outbuf[0] | (outbuf[1] << 8) | (outbuf[2] << 16) | (outbuf[3] << 24));
 			}
 			else
 				result = 0;

@@ -463,7 +463,7 @@ namespace Galvefen.Scada
 			// button is checked.
 			if (RecurseSelectToTempPos(treeViewGroup.Nodes[0].Nodes, sTempGroup) == false) treeViewGroup.SelectedNode = treeViewGroup.Nodes[0];
 
-			if (bUseTagAI == false && bUseTagAO == false && bUseTagDI == false && bUseTagDO == false && bUseTagST == false)
+			if (bUseTagAI == false && bUseTagAO == false && bUseTagDI == false && bUseTagDO == false && bUseTagST == false && bUseTagGDO == false)
 			{
 				bUseTagAI = true;
 			}
@@ -498,6 +498,7 @@ namespace Galvefen.Scada
 				int	nBottom = nTempPos + 8;
 				if (nBottom < m_list.Items.Count) ;
 				else nBottom = m_list.Items.Count - 1;
+				m_list.EnsureVisible(nBottom);
 			}
 			
 			checkBoxMultiSelect.Visible = bUseMultiSelection;
