@@ -22,7 +22,8 @@ namespace Tests
 			Directory.CreateDirectory(dir);
 			File.WriteAllLines(Path.Combine(dir, "TAGS.TXT"), new[] {
 				"LINE.SPEED,AO,Line speed,1,10,0,100,2",
-				"LINE.VALVE,AO,Valve,1,5,80,20,0" });
+				"LINE.VALVE,AO,Valve,1,5,80,20,0",
+				"LINE.DAMPER,AO,Damper,1,50,80,20,2" });
 			TotalConfig.sDirWorkProject = dir;
 		}
 
@@ -91,6 +92,15 @@ namespace Tests
 				finally { Thread.CurrentThread.CurrentUICulture = ui; }
 			});
 			Assert.Equal(10, Read("LINE.SPEED"));
+			// Full below Base checks against the range between them.
+			UI.Modal<ControlBoxAnalogOutput2>(() => new ControlBoxAnalogOutput2("LINE.DAMPER").ShowDialog(), d =>
+			{
+				Keys(d, "Delete", "9", "0");
+				Assert.Equal(new[] { "Output value is higher than Full" }, UI.Messages(() => UI.Click(d, "buttonOK")));
+				Keys(d, "Delete", "4", "0");
+				Assert.Empty(UI.Messages(() => UI.Click(d, "buttonOK")));
+			});
+			Assert.Equal(40, Read("LINE.DAMPER"));
 			// Any other mode writes without a range check.
 			UI.Modal<ControlBoxAnalogOutput2>(() => new ControlBoxAnalogOutput2("LINE.VALVE").ShowDialog(), d =>
 			{

@@ -263,10 +263,11 @@ namespace CompactDialogControl
             structAO = TagLib.GetDirectTag(structAO);
             double num = ConvertTool.ToDouble(this.textBoxValue.Text);
             // Limits are checked only when bCutOverValue is 2. Any other value writes the typed
-            // number without a range check.
+            // number without a range check. As in Load, Full below Base still means the range
+            // between them.
             if (structAO.bCutOverValue == 2)
             {
-                if (num < (double)structAO.fBase)
+                if (num < Math.Min((double)structAO.fBase, (double)structAO.fFull))
                 {
                     if (NetTools.Tools.IsLangKorean())
                     {
@@ -280,7 +281,7 @@ namespace CompactDialogControl
                     // the value.
                     return;
                 }
-                if (num > (double)structAO.fFull)
+                if (num > Math.Max((double)structAO.fBase, (double)structAO.fFull))
                 {
                     if (NetTools.Tools.IsLangKorean())
                     {
