@@ -161,6 +161,10 @@ namespace Tests
 				foreach (System.Reflection.FieldInfo f in typeof(HOLIDAY_LIST).GetFields())
 					Assert.Equal(f.GetValue(list[i]), f.GetValue(back[i]));
 			}
+			// A file that cannot be written (a folder stands in its place) is answered with a message.
+			File.Delete(Path.Combine(dir, "HOLIDAY", "HOLIDAY.LSTX"));
+			Directory.CreateDirectory(Path.Combine(dir, "HOLIDAY", "HOLIDAY.LSTX"));
+			Assert.Equal(new[] { "Can't save the file" }, UI.Messages(() => HolidayFile.SaveHolidayList(list)));
 		}
 
 		[Fact]
@@ -185,6 +189,9 @@ namespace Tests
 			List<HOLIDAY_LIST> back = new List<HOLIDAY_LIST>();
 			HolidayFile.LoadSpecialDayList(back);
 			Assert.Equal(new object[] { "Audit", (short)2027, (sbyte)9, (sbyte)3 }, new object[] { back[0].title, back[0].year, back[0].day, back[0].weekday });
+			File.Delete(Path.Combine(dir, "HOLIDAY", "SPECIAL.LSTX"));
+			Directory.CreateDirectory(Path.Combine(dir, "HOLIDAY", "SPECIAL.LSTX"));
+			Assert.Equal(new[] { "Can't save the file" }, UI.Messages(() => HolidayFile.SaveSpecialDayList(list)));
 		}
 	}
 

@@ -116,7 +116,16 @@ namespace DialogHoliday
 
             // StreamWriter replaces any existing file with the same name, so the whole list is
             // rewritten on each save.
-            TextWriter writer = new StreamWriter(fullpath);
+            // A file or folder that cannot be written gives no writer, and the message below.
+            TextWriter writer;
+            try
+            {
+                writer = new StreamWriter(fullpath);
+            }
+            catch
+            {
+                writer = null;
+            }
             if (writer == null)
             {
                 MessageBox.Show("Can't save the file", fullpath);
@@ -148,7 +157,16 @@ namespace DialogHoliday
             Directory.CreateDirectory(fullpath);
             fullpath = string.Format("{0}\\HOLIDAY\\SPECIAL.LSTX", TotalConfig.sDirWorkProject);
 
-            TextWriter writer = new StreamWriter(fullpath);
+            // A file or folder that cannot be written gives no writer, and the message below.
+            TextWriter writer;
+            try
+            {
+                writer = new StreamWriter(fullpath);
+            }
+            catch
+            {
+                writer = null;
+            }
             if (writer == null)
             {
                 MessageBox.Show("Can't save the file", fullpath);
