@@ -108,8 +108,14 @@ namespace DialogHoliday
             // 절대 READ ONLY 파일을 제거하는 코드는 넣지 않는다
             string fullpath = string.Format("{0}\\HOLIDAY", TotalConfig.sDirWorkProject);
             // CreateDirectory does nothing if the folder already exists, so it is safe to call
-            // before every save.
-            Directory.CreateDirectory(fullpath);
+            // before every save. A folder that cannot be made leaves the writer below to fail.
+            try
+            {
+                Directory.CreateDirectory(fullpath);
+            }
+            catch
+            {
+            }
             // Saving always writes the .LSTX name, even when the list was loaded through
             // OpenOldNew from the .LST name.
             fullpath = string.Format("{0}\\HOLIDAY\\HOLIDAY.LSTX", TotalConfig.sDirWorkProject);
@@ -154,7 +160,13 @@ namespace DialogHoliday
         {
             // 절대 READ ONLY 파일을 제거하는 코드는 넣지 않는다
             string fullpath = string.Format("{0}\\HOLIDAY", TotalConfig.sDirWorkProject);
-            Directory.CreateDirectory(fullpath);
+            try
+            {
+                Directory.CreateDirectory(fullpath);
+            }
+            catch
+            {
+            }
             fullpath = string.Format("{0}\\HOLIDAY\\SPECIAL.LSTX", TotalConfig.sDirWorkProject);
 
             // A file or folder that cannot be written gives no writer, and the message below.
