@@ -114,10 +114,10 @@ namespace DialogClipBoardPrint
 		public static bool bSockConnect = false;
 
 		public void Print() {
-			if ((object)printPageHandler == null)
+			if (printPageHandler == null)
 				return;
 
-			Delegate [] day = ((Delegate) printPageHandler).GetInvocationList();
+			Delegate [] day = printPageHandler.GetInvocationList();
 			if (day.Length == 0) {
 				return;
 			}
@@ -193,7 +193,7 @@ namespace DialogClipBoardPrint
 		private bool SendCompressionMode() {
 			String strMsg = String.Format("*b{0}M", nCompression);
 
-			if (SocketDataPublic.sendStringPacket(sClientSocket, (String)strMsg, true, true) == 0)
+			if (SocketDataPublic.sendStringPacket(sClientSocket, strMsg, true, true) == 0)
 				return false;
 
 			return true;
@@ -202,7 +202,7 @@ namespace DialogClipBoardPrint
 		private bool SendDataSizeW(int size) {
 			String strMsg = String.Format("*b{0}W", size);
 
-			if (SocketDataPublic.sendStringPacket(sClientSocket, (String)strMsg,
+			if (SocketDataPublic.sendStringPacket(sClientSocket, strMsg,
 						true, false) == 0)
 				return false;
 
@@ -212,7 +212,7 @@ namespace DialogClipBoardPrint
 		private bool SendDataSizeV(int size) {
 			String strMsg = String.Format("*b{0}V", size);
 
-			if (SocketDataPublic.sendStringPacket(sClientSocket, (String)strMsg,
+			if (SocketDataPublic.sendStringPacket(sClientSocket, strMsg,
 						true, false) == 0)
 				return false;
 
@@ -288,7 +288,7 @@ namespace DialogClipBoardPrint
 				int swap_stride = ( swap_width * 3 + 3) / 4 * 4;
 
 				/* Dispose of bitmap */
-				((IDisposable)bm).Dispose();
+				bm.Dispose();
 				bm = null;
 				GC.Collect();
 
@@ -327,7 +327,7 @@ namespace DialogClipBoardPrint
 				height = bm.Height;
 
 				/* Dispose of bitmap */
-				((IDisposable)bm).Dispose();
+				bm.Dispose();
 				bm = null;
 				GC.Collect();
 			}
@@ -341,7 +341,7 @@ namespace DialogClipBoardPrint
 
 			// The raster job is opened with E and closed with E again after *rC, so each page
 			// starts and ends from a reset state.
-			if (SocketDataPublic.sendStringPacket(sClientSocket, (String)"E", true, true) == 0)
+			if (SocketDataPublic.sendStringPacket(sClientSocket, "E", true, true) == 0)
 				return false;
 			if (sendRasterPageOrientationMode(bLandScape, bDeskJet) == false) 
 				return false;
@@ -354,13 +354,13 @@ namespace DialogClipBoardPrint
 			// These commands are sent in a fixed order before any row data: orientation, colour,
 			// position, resolution, then size and start raster. Compression mode comes last, just
 			// before the rows.
-			if (SocketDataPublic.sendStringPacket(sClientSocket, (String)"*r0F", true, false) == 0)
+			if (SocketDataPublic.sendStringPacket(sClientSocket, "*r0F", true, false) == 0)
 				return false;
 			if (sendRasterWidthHeightCommand(width, height) == false) 
 				return false;
-			if (SocketDataPublic.sendStringPacket(sClientSocket, (String)"*r1A", true, false) == 0)
+			if (SocketDataPublic.sendStringPacket(sClientSocket, "*r1A", true, false) == 0)
 				return false;
-			if (SocketDataPublic.sendStringPacket(sClientSocket, (String)"*b0Y", true, false) == 0)
+			if (SocketDataPublic.sendStringPacket(sClientSocket, "*b0Y", true, false) == 0)
 				return false;
 			if (SendCompressionMode() == false)
 				return false;
@@ -411,9 +411,9 @@ namespace DialogClipBoardPrint
 			}
 
 			/* Data Termination and End of LineWork Mode*/
-			if (SocketDataPublic.sendStringPacket(sClientSocket, (String)"*rC", true, false) == 0)
+			if (SocketDataPublic.sendStringPacket(sClientSocket, "*rC", true, false) == 0)
 				return false;
-			if (SocketDataPublic.sendStringPacket(sClientSocket, (String)"E", true, true) == 0)
+			if (SocketDataPublic.sendStringPacket(sClientSocket, "E", true, true) == 0)
 				return false;
 			/* Reset */
 
@@ -430,7 +430,7 @@ namespace DialogClipBoardPrint
 			} else {
 				strMsg = String.Format("&l0O");
 			}
-			if (SocketDataPublic.sendStringPacket(sClientSocket, (String)strMsg, true, false) == 0)
+			if (SocketDataPublic.sendStringPacket(sClientSocket, strMsg, true, false) == 0)
 				return false;
 			return true;
 		}
@@ -463,7 +463,7 @@ namespace DialogClipBoardPrint
 				i = 10;
 			}
 
-			if (SocketDataPublic.sendBytePacket(sClientSocket, (byte[])msg, 
+			if (SocketDataPublic.sendBytePacket(sClientSocket, msg, 
 						i, true, true) == 0)
 				return false;
 			return true;
@@ -473,7 +473,7 @@ namespace DialogClipBoardPrint
 		public bool sendRasterStartCommand(int x,int y) {
 			String strMsg = String.Format("*p{0,0}x{1,0}Y", x, y);
 
-			if (SocketDataPublic.sendStringPacket(sClientSocket, (String)strMsg, true, false) == 0)
+			if (SocketDataPublic.sendStringPacket(sClientSocket, strMsg, true, false) == 0)
 				return false;
 			return true;
 		}
@@ -495,7 +495,7 @@ namespace DialogClipBoardPrint
 
 			String strMsg = String.Format("*t{0,0}R", dpi);
 
-			if (SocketDataPublic.sendStringPacket(sClientSocket, (String)strMsg, true, false) == 0)
+			if (SocketDataPublic.sendStringPacket(sClientSocket, strMsg, true, false) == 0)
 				return false;
 			return true;
 		}
@@ -612,7 +612,7 @@ namespace DialogClipBoardPrint
 			// Only the width is sent; the height is not.
 			String strMsg = String.Format("*r{0,0}S", width);
 
-			if (SocketDataPublic.sendStringPacket(sClientSocket, (String)strMsg, true, false) == 0)
+			if (SocketDataPublic.sendStringPacket(sClientSocket, strMsg, true, false) == 0)
 				return false;
 			return true;
 		}

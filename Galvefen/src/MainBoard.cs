@@ -205,8 +205,8 @@ namespace Galvefen
 			// positions always add up to 400: for 30, channel 12 gets 280 and channel 13 gets 120.
 			uint	nValue = (uint) (value * 4.0);
 			if (nValue > 400) nValue = 400;
-			IOControl.SetPwmPstn(12, (uint) (400 - nValue));
-			IOControl.SetPwmPstn(13, (uint) nValue);
+			IOControl.SetPwmPstn(12, 400 - nValue);
+			IOControl.SetPwmPstn(13, nValue);
 		}
 
 		/// <summary>
@@ -253,9 +253,9 @@ namespace Galvefen
 		public static void GetAutoLcdControl(out bool active, out int minute)
 		{
 			// With no saved values, auto-off reads as disabled with a 10 minute timeout.
-			int flag = RegistryTool.LoadConfig(Registry.CurrentUser, "GALVEFEN", "Touch", "UseLcdOff", (int)0);
+			int flag = RegistryTool.LoadConfig(Registry.CurrentUser, "GALVEFEN", "Touch", "UseLcdOff", 0);
 			active = flag == 1 ? true : false;
-			minute = RegistryTool.LoadConfig(Registry.CurrentUser, "GALVEFEN", "Touch", "LcdOffTime", (int)10);
+			minute = RegistryTool.LoadConfig(Registry.CurrentUser, "GALVEFEN", "Touch", "LcdOffTime", 10);
 		}
 	}
 }

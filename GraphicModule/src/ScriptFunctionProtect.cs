@@ -15,7 +15,7 @@ namespace GraphicModule
         static int Function_GetUserRight(ScriptClass scriptClass, string command, string argument, out object value)
         {
             ScriptArgumentString scriptArgument = new ScriptArgumentString();
-            value = (object)0;
+            value = 0;
 
             scriptArgument.Set(argument);
             string accessRightName;
@@ -38,7 +38,7 @@ namespace GraphicModule
         static int Function_GetUserRightControl(ScriptClass scriptClass, string command, string argument, out object value)
         {
             ScriptArgumentString scriptArgument = new ScriptArgumentString();
-            value = (object)0;
+            value = 0;
 
             scriptArgument.Set(argument);
             string accessRightTag;
