@@ -62,10 +62,9 @@ namespace DialogClipBoardPrint
         }
         private void PrintDialog_Load(object sender, System.EventArgs e)
         {
-            PrinterSettings ps = new PrinterSettings();
             // The same value that a new PrinterSettings starts from; "Default Printer" when nothing
             // is saved yet.
-            string name = CompactNetTools.RegistryTool.LoadConfig("Software\\Galvefen.Print", "SelectedPrinter", "PrinterName", ps.sPrinterName);
+            string name = CompactNetTools.RegistryTool.LoadConfig("Software\\Galvefen.Print", "SelectedPrinter", "PrinterName", new PrinterSettings().sPrinterName);
             this.textBoxPrinter.Text = name;
             // The caller's settings take the printer shown, so Print uses it without a new choice.
             this.PrinterSettings.PrinterName = name;

@@ -35,8 +35,7 @@ namespace DialogClipBoardPrint
         public PrinterSettings()
         {
             // 최후의 출력기 이름
-            string s = RegistryTool.LoadConfig("Software\\Galvefen.Print", "SelectedPrinter", "PrinterName", "Default Printer");
-            this.sPrinterName = s;
+            this.sPrinterName = RegistryTool.LoadConfig("Software\\Galvefen.Print", "SelectedPrinter", "PrinterName", "Default Printer");
             this.Load(this.sPrinterName);
         }
         // Property

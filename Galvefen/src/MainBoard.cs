@@ -20,7 +20,7 @@ namespace Galvefen
 			byte[]	inbuf = new byte[4];
 			byte[]	outbuf = new byte[4];
 			int	outData = 0;
-			int	ret = device.DeviceIoControl(code, inbuf, outbuf, ref outData);
+			device.DeviceIoControl(code, inbuf, outbuf, ref outData);
 			device.Close();
 		}
 		public static System.DateTime GetImageVersion()
@@ -31,13 +31,12 @@ namespace Galvefen
 			byte[]	inbuf = new byte[4];
 			byte[]	outbuf = new byte[4];
 			int	outData = 0;
-			int	ret = device.DeviceIoControl(code, inbuf, outbuf, ref outData);
+			device.DeviceIoControl(code, inbuf, outbuf, ref outData);
 			device.Close();
 			// Date bytes are read as day = outbuf[0], month = outbuf[1], year = outbuf[2] +
 			// outbuf[3] * 256. A month or day of 0 makes the DateTime constructor throw
 			// ArgumentOutOfRangeException.
-			System.DateTime	dt = new System.DateTime(outbuf[2] + outbuf[3] * 256, outbuf[1], outbuf[0]);
-			return dt;
+			return new System.DateTime(outbuf[2] + outbuf[3] * 256, outbuf[1], outbuf[0]);
 		}
 
 		/// <summary>
@@ -53,7 +52,7 @@ namespace Galvefen
 			byte[]	outbuf = new byte[4];
 			inbuf[0] = (byte)channel;
 			int	outData = 0;
-			int	ret = device.DeviceIoControl(code, inbuf, outbuf, ref outData);
+			device.DeviceIoControl(code, inbuf, outbuf, ref outData);
 			device.Close();
 		}
 		/// <summary>
@@ -74,7 +73,7 @@ namespace Galvefen
 			inbuf[2] = (byte)((writeVal >> 16) & 0xff);
 			inbuf[3] = (byte)((writeVal >> 24) & 0xff);
 			int	outData = 0;
-			int	ret = device.DeviceIoControl(code, inbuf, outbuf, ref outData);
+			device.DeviceIoControl(code, inbuf, outbuf, ref outData);
 			device.Close();
 		}
 
@@ -113,7 +112,7 @@ namespace Galvefen
 			byte[]	outbuf = new byte[64];
 			int	outData = 0;
 			inbuf[0] = (byte)'c';
-			int	ret = device.DeviceIoControl(code, inbuf, outbuf, ref outData);
+			device.DeviceIoControl(code, inbuf, outbuf, ref outData);
 			device.Close();
 			return outbuf;
 		}
@@ -125,7 +124,7 @@ namespace Galvefen
 			int	code = device.LAST_CODE(13);
 			byte[]	outbuf = new byte[64];
 			int	outData = 0;
-			int	ret = device.DeviceIoControl(code, sn, outbuf, ref outData);
+			device.DeviceIoControl(code, sn, outbuf, ref outData);
 			device.Close();
 			return true;
 		}

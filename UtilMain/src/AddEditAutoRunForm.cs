@@ -341,7 +341,6 @@ namespace UtilMain
 				comboBox_HdmiMode.SelectedIndex = nHdmiPos;
 
 				if (String.Compare(sCmdStr, 0, "Mode=", 0, 5, true) == 0) {
-					Galvefen.CommaBlockString sv = new Galvefen.CommaBlockString();
 					try {
 						// The rotate tool stores degrees, not an index. "Mode=180" gives item 2.
 						// Any other number gives 0.

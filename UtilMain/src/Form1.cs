@@ -870,10 +870,7 @@ namespace UtilMain
 			// give (0, 40).
 			this.Location = new Point( ( Screen.PrimaryScreen.WorkingArea.Width / 2 ) - ( this.Width / 2 ), ( Screen.PrimaryScreen.WorkingArea.Height / 2 ) - ( this.Height / 2 ));
 
-			string strOnOff = "0";
-			
-			string strRet = "";
-			strRet = Galvefen.RegistryTool.LoadConfig( Microsoft.Win32.Registry.CurrentUser, "ControlPanel", "SIP", "TurnOffAutoDeploy", strOnOff );
+			string strRet = Galvefen.RegistryTool.LoadConfig( Microsoft.Win32.Registry.CurrentUser, "ControlPanel", "SIP", "TurnOffAutoDeploy", "0" );
 			
 			if(NetTools.ConvertTool.ToUInt32(strRet) == 1)
 			{

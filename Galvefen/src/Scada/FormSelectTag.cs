@@ -356,8 +356,7 @@ namespace Galvefen.Scada
 						else if (radioButtonTypeGDO.Checked == true) nTempType = 5;
 						else nTempType = 0;
 					}
-					string	sGroup = GetGroupName();
-					sTempGroup = sGroup;
+					sTempGroup = GetGroupName();
 					sTag = tagPublic.tag;
 					sDes = tagPublic.description;
 					// The position is saved before Close so that Left and Top still describe the
