@@ -206,7 +206,7 @@ namespace CompactDialogControl
             base.MaximizeBox = false;
             base.MinimizeBox = false;
             base.Name = "ControlBoxAnalogOutput2";
-            base.Load += new EventHandler(this.ControlBoxAnalogInput_Load);
+            base.Load += new EventHandler(this.ControlBoxAnalogOutput2_Load);
             this.groupBox3.ResumeLayout(false);
             this.groupBox4.ResumeLayout(false);
             this.groupBox5.ResumeLayout(false);
@@ -226,7 +226,7 @@ namespace CompactDialogControl
             this.sTag = tag;
         }
 
-        private void ControlBoxAnalogInput_Load(object sender, EventArgs e)
+        private void ControlBoxAnalogOutput2_Load(object sender, EventArgs e)
         {
             // nTagPos is passed by ref in both lookups, so whatever one call leaves in it is seen
             // by the next.

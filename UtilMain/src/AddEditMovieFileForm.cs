@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace UtilMain
 {
 	/// <summary>
-	/// Add/edit dialog for one movie or music file. The caller sets bMoive, nMovieNo and sFilename
+	/// Add/edit dialog for one movie or music file. The caller sets bMovie, nMovieNo and sFilename
 	/// before showing it and, after OK, reads back sFilename.
 	/// </summary>
 	public class AddEditMovieFileForm : System.Windows.Forms.Form
@@ -113,7 +113,7 @@ namespace UtilMain
 		/// <summary>
 		/// true for the movie list, false for the music list.
 		/// </summary>
-		public bool bMoive = true;
+		public bool bMovie = true;
 		/// <summary>
 		/// The row index; it shows as its 1-based row number.
 		/// </summary>
@@ -135,7 +135,7 @@ namespace UtilMain
 		{
 			OpenFileDialog ofd = new OpenFileDialog();
 			ofd.FileName = textBox_Filename.Text;
-			if (bMoive) ofd.Filter = "Movie files|*.mp4;*.avi;*.wmv;*.mpg|All files|*.*";
+			if (bMovie) ofd.Filter = "Movie files|*.mp4;*.avi;*.wmv;*.mpg|All files|*.*";
 			else ofd.Filter = "Music files|*.mp3;*.wma;*.wav|All files|*.*";
 
 			if (ofd.ShowDialog() == DialogResult.OK) textBox_Filename.Text = ofd.FileName;

@@ -1119,7 +1119,7 @@ namespace UtilMain
 		private void setDefaultMovieDialog(  AddEditMovieFileForm dialog, bool bAdd, int pos )
 		{
 			string filename = @"test.MP4";
-			dialog.bMoive = true;
+			dialog.bMovie = true;
 
 			ListViewItem temp;
 
@@ -1390,12 +1390,12 @@ namespace UtilMain
 		}
 
 		/// <summary>
-		/// Reuses the movie dialog; bMoive = false puts it in music mode.
+		/// Reuses the movie dialog; bMovie = false puts it in music mode.
 		/// </summary>
 		private void setDefaultMusicDialog(  AddEditMovieFileForm dialog, bool bAdd, int pos )
 		{
 			string filename = @"test.MP3";
-			dialog.bMoive = false;
+			dialog.bMovie = false;
 
 			ListViewItem temp;
 
