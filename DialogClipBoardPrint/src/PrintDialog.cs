@@ -41,13 +41,13 @@ namespace DialogClipBoardPrint
         {
             // The page setup dialog works on the objects it is given, so confirmed changes land in
             // Document.DefaultPageSettings with nothing copied back.
-            PageSetupDialog g = new PageSetupDialog();
-            g.PrinterSettings = this.PrinterSettings;
-            g.PageSettings = this.Document.DefaultPageSettings;
-            if (g.ShowDialog() == DialogResult.OK)
+            PageSetupDialog dlg = new PageSetupDialog();
+            dlg.PrinterSettings = this.PrinterSettings;
+            dlg.PageSettings = this.Document.DefaultPageSettings;
+            if (dlg.ShowDialog() == DialogResult.OK)
             {
             }
-            g.Dispose();
+            dlg.Dispose();
         }
         private void buttonClose_Click(object sender, System.EventArgs e)
         {

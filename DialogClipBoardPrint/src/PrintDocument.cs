@@ -117,26 +117,26 @@ namespace DialogClipBoardPrint
 			if (printPageHandler == null)
 				return;
 
-			Delegate [] day = printPageHandler.GetInvocationList();
-			if (day.Length == 0) {
+			Delegate [] handlers = printPageHandler.GetInvocationList();
+			if (handlers.Length == 0) {
 				return;
 			}
 			// The page bitmap can be large on the device, so memory is collected before it is
 			// allocated.
 			GC.Collect();
 
-			Rectangle rectangle_1 = new Rectangle();
+			Rectangle emptyBounds = new Rectangle();
 			// The page is rendered at 24 bits per pixel. The send path reads exactly 3 bytes per
 			// pixel.
 			Bitmap bitmap = new Bitmap(DefaultPageSettings.Bounds.Width, DefaultPageSettings.Bounds.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 			System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap);
 			System.Drawing.Brush brush = new SolidBrush(System.Drawing.Color.White);
-			PrintPageEventArgs printPageEvent = new PrintPageEventArgs(graphics, rectangle_1, rectangle_1, DefaultPageSettings);
+			PrintPageEventArgs printPageEvent = new PrintPageEventArgs(graphics, emptyBounds, emptyBounds, DefaultPageSettings);
 			// The page is filled white first, so any area the handler does not draw prints with no
 			// ink.
 			graphics.FillRectangle(brush, 0, 0, DefaultPageSettings.Bounds.Width, DefaultPageSettings.Bounds.Height);
 
-			((PrintPageEventHandler) day [0])(null, printPageEvent);
+			((PrintPageEventHandler) handlers [0])(null, printPageEvent);
 			brush.Dispose();
 			graphics.Dispose();
 			PrintOneBitmap(ref bitmap);

@@ -57,14 +57,14 @@ namespace DialogClipBoardPrint
         {
             get
             {
-                PrinterSettingsList cl = new PrinterSettingsList();
-                cl.LoadList();
-                List<string> sl = new List<string>();
-                for (int i = 0; i < cl.arrayItems.Count; i++)
+                PrinterSettingsList list = new PrinterSettingsList();
+                list.LoadList();
+                List<string> names = new List<string>();
+                for (int i = 0; i < list.arrayItems.Count; i++)
                 {
-                    sl.Add(cl.arrayItems[i].sPrinterName);
+                    names.Add(list.arrayItems[i].sPrinterName);
                 }
-                return sl;
+                return names;
             }
         }
         // 레지스트리로부터 로딩하기

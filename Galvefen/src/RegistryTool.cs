@@ -4,30 +4,30 @@ using Microsoft.Win32;
 namespace Galvefen
 {
 	/// <summary>
-	/// Reads and writes one value of the key a\b under a registry root, for example
+	/// Reads and writes one value of the key path\key under a registry root, for example
 	/// (LocalMachine, "COMM", "FTPD") for HKLM\COMM\FTPD.
 	/// </summary>
 	public class RegistryTool
 	{
-		static object Load(RegistryKey root, string a, string b, string name, object def)
+		static object Load(RegistryKey root, string path, string key, string name, object def)
 		{
-			using (RegistryKey key = root.OpenSubKey(a + "\\" + b))
+			using (RegistryKey subKey = root.OpenSubKey(path + "\\" + key))
 			{
-				return key == null ? def : key.GetValue(name, def);
+				return subKey == null ? def : subKey.GetValue(name, def);
 			}
 		}
 
-		public static string LoadConfig(RegistryKey root, string a, string b, string name, string def)
+		public static string LoadConfig(RegistryKey root, string path, string key, string name, string def)
 		{
-			return Convert.ToString(Load(root, a, b, name, def));
+			return Convert.ToString(Load(root, path, key, name, def));
 		}
 
 		/// <summary>A value that is not a number reads as def.</summary>
-		public static int LoadConfig(RegistryKey root, string a, string b, string name, int def)
+		public static int LoadConfig(RegistryKey root, string path, string key, string name, int def)
 		{
 			try
 			{
-				return Convert.ToInt32(Load(root, a, b, name, def));
+				return Convert.ToInt32(Load(root, path, key, name, def));
 			}
 			catch (FormatException)
 			{
@@ -35,27 +35,27 @@ namespace Galvefen
 			}
 		}
 
-		public static void SaveConfig(RegistryKey root, string a, string b, string name, string value)
+		public static void SaveConfig(RegistryKey root, string path, string key, string name, string value)
 		{
-			using (RegistryKey key = root.CreateSubKey(a + "\\" + b))
+			using (RegistryKey subKey = root.CreateSubKey(path + "\\" + key))
 			{
-				key.SetValue(name, value);
+				subKey.SetValue(name, value);
 			}
 		}
 
-		public static void SaveConfig(RegistryKey root, string a, string b, string name, int value)
+		public static void SaveConfig(RegistryKey root, string path, string key, string name, int value)
 		{
-			using (RegistryKey key = root.CreateSubKey(a + "\\" + b))
+			using (RegistryKey subKey = root.CreateSubKey(path + "\\" + key))
 			{
-				key.SetValue(name, value);
+				subKey.SetValue(name, value);
 			}
 		}
 
-		public static void DeleteSubKeyValue(RegistryKey root, string a, string b, string name)
+		public static void DeleteSubKeyValue(RegistryKey root, string path, string key, string name)
 		{
-			using (RegistryKey key = root.OpenSubKey(a + "\\" + b, true))
+			using (RegistryKey subKey = root.OpenSubKey(path + "\\" + key, true))
 			{
-				if (key != null) key.DeleteValue(name, false);
+				if (subKey != null) subKey.DeleteValue(name, false);
 			}
 		}
 	}

@@ -492,8 +492,8 @@ namespace Galvefen.Scada
 			//그룹 나열 화면에서 마지막으로 선택해준 그룹의 태그가 나오도록 리스트를 스크롤해준다.
 			if (nTempPos < m_list.Items.Count)
 			{
-				ListViewItem	ii = m_list.Items[nTempPos];
-				ii.Selected = true;
+				ListViewItem	item = m_list.Items[nTempPos];
+				item.Selected = true;
 				int	nBottom = nTempPos + 8;
 				if (nBottom < m_list.Items.Count) ;
 				else nBottom = m_list.Items.Count - 1;
