@@ -13,7 +13,7 @@ namespace NetworkPrinter
 		static void Main(string[] args)
 		{
 			string folder = args.Length > 0 ? args[0] : ".";
-			int port = args.Length > 1 ? int.Parse(args[1]) : 9100;
+			int port = args.Length > 1 ? int.Parse(args[1]) : CompactNetTools.SocketDataPublic.nServicePort;
 			Directory.CreateDirectory(folder);
 			TcpListener listener = new TcpListener(IPAddress.Loopback, port);
 			listener.Start();
